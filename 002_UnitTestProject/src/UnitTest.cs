@@ -1,0 +1,106 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using static REG_MARK_LIB.MarkClass;
+
+namespace UnitTestProject
+{
+    [TestClass]
+    public class UnitTest
+    {
+        [TestMethod]
+        public void CheckMark_IsTrue()
+        {
+            Assert.IsTrue(CheckMark("a999aa999"));
+        }
+
+        [TestMethod]
+        public void CheckMark_IsFalse()
+        {
+            Assert.IsFalse(CheckMark("аа99а9999"));
+        }
+
+        [TestMethod]
+        public void CheckMark_AreEquals_True()
+        {
+            Assert.AreEqual(CheckMark("e963ka207"), true);
+        }
+
+        [TestMethod]
+        public void CheckMark_AreEquals_False()
+        {
+            Assert.AreEqual(CheckMark("en63a3092"), false);
+        }
+        [TestMethod]
+        public void GetNextMarkAfter_NextMark_TypeIsString()
+        {
+            Assert.IsInstanceOfType(GetNextMarkAfter("е963ка207"),typeof(string));
+        }
+
+        [TestMethod]
+        public void GetNextMarkAfter_NextMark_IsNotNull()
+        {
+            Assert.IsNotNull(GetNextMarkAfter("е963ка207"));
+        }
+
+        [TestMethod]
+        public void GetCombinationsCountInRange_Count_TypeIsInt()
+        {
+            // The int result is boxed, so this checks only the return type, not the count.
+            Assert.IsInstanceOfType(GetCombinationsCountInRange("e963ka207","e963ka210"), typeof(int));
+        }
+
+        [TestMethod]
+        public void GetCombinationsCountInRange_Count_AreEquals()
+        {
+            // 960 to 963 gives 3, not 4, so both bounds are not counted.
+            Assert.AreEqual(GetCombinationsCountInRange("e960ka210", "e963ka210"),3);
+        }
+
+        [TestMethod]
+        public void GetNextMarkAfter_NextMark_AreEquals()
+        {
+            // Only the three-digit number advances; the letters and the trailing region digits
+            // stay the same.
+            Assert.AreEqual(GetNextMarkAfter("e963ka207"),"e964ka207" );
+        }
+
+        [TestMethod]
+        public void GetNextMarkAfter_NextMark_AreNotEqual()
+        {
+            Assert.AreNotEqual(GetNextMarkAfter("e963ka207"), "e963ka207");
+        }
+
+        [TestMethod]
+        public void HardMethod_GetNextMarkAfterInRange_NextMark_AreEqual()
+        {
+            // An exhausted range is reported by the return value "out of stock", not by an
+            // exception.
+            Assert.AreEqual(GetNextMarkAfterInRange("k921na193","k921na194","k922na193"),"out of stock" );
+        }
+
+        [TestMethod]
+        public void HardMethod_GetNextMarkAfter_WrongMark()
+        {
+           // ThrowsException passes only for exactly System.Exception; a derived type such as
+           // ArgumentException would fail this test.
+           Assert.ThrowsException<System.Exception>(()=>GetNextMarkAfter("aa99999aaaa9999"));
+        }
+
+        [TestMethod]
+        public void HardMethod_GetNextMarkAfterInRange_WrongMark()
+        {
+            // All three arguments are malformed, so any one of them being rejected makes this
+            // pass.
+            Assert.ThrowsException<System.Exception>(() => GetNextMarkAfterInRange("aa99999aaaa9999", "adas1424sadg",
+                    "gfk5430fdsk39"));
+        }
+
+        [TestMethod]
+        public void HardMethod_GetCombinationsCountInRange_WrongMark()
+        {
+            // As above, the test cannot tell which of the two malformed bounds caused the
+            // exception.
+            Assert.ThrowsException<System.Exception>(() => GetCombinationsCountInRange("aa99999aaaa9999","dsifj39240fdskno"));
+        }
+
+    }
+}
