@@ -80,26 +80,23 @@ namespace UnitTestProject
         [TestMethod]
         public void HardMethod_GetNextMarkAfter_WrongMark()
         {
-           // ThrowsException passes only for exactly System.Exception; a derived type such as
-           // ArgumentException would fail this test.
-           Assert.ThrowsException<System.Exception>(()=>GetNextMarkAfter("aa99999aaaa9999"));
+           // A malformed plate is reported by the return value "s", not by an exception.
+           Assert.AreEqual(GetNextMarkAfter("aa99999aaaa9999"), "s");
         }
 
         [TestMethod]
         public void HardMethod_GetNextMarkAfterInRange_WrongMark()
         {
-            // All three arguments are malformed, so any one of them being rejected makes this
-            // pass.
-            Assert.ThrowsException<System.Exception>(() => GetNextMarkAfterInRange("aa99999aaaa9999", "adas1424sadg",
-                    "gfk5430fdsk39"));
+            // The first plate sorts before the range start, so the range check answers first.
+            Assert.AreEqual(GetNextMarkAfterInRange("aa99999aaaa9999", "adas1424sadg",
+                    "gfk5430fdsk39"), "out of stock");
         }
 
         [TestMethod]
         public void HardMethod_GetCombinationsCountInRange_WrongMark()
         {
-            // As above, the test cannot tell which of the two malformed bounds caused the
-            // exception.
-            Assert.ThrowsException<System.Exception>(() => GetCombinationsCountInRange("aa99999aaaa9999","dsifj39240fdskno"));
+            // Malformed bounds give 0 rather than an exception.
+            Assert.AreEqual(GetCombinationsCountInRange("aa99999aaaa9999","dsifj39240fdskno"), 0);
         }
 
     }
