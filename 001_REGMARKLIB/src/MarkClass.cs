@@ -13,7 +13,7 @@ namespace REG_MARK_LIB
         {
             try
             {   
-                string pattern = @"^[a-zA-z]\d{3}[a-zA-z]{2}\d{3}$";
+                string pattern = @"^[a-zA-Z]\d{3}[a-zA-Z]{2}\d{3}$";
                 System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
 
                 if (regex.IsMatch(mark))
@@ -54,11 +54,11 @@ namespace REG_MARK_LIB
                 int fragment2 = int.Parse(new string(mark_array, 6, 3));
 
                 // Padding keeps the fixed width, so 8 becomes "008".
-                string fragment1_str = fragment1.ToString().PadLeft(3, '0');
+                string fragment1_str = (fragment1 % 1000).ToString().PadLeft(3, '0');
                 string fragment2_str = fragment2.ToString().PadLeft(3, '0');
 
-                // When the digits pass 999, the leading letter moves on and may carry into the
-                // letter at index 5.
+                // When the digits pass 999, they restart at 000 and the leading letter moves on,
+                // wrapping from z to a with a carry into the letter at index 5.
                 if (fragment1 > 999)
                 {
                     char char1 = mark_array[0];
@@ -67,7 +67,7 @@ namespace REG_MARK_LIB
 
                     char1++;
 
-                    if (char1 >= 'z')
+                    if (char1 > 'z')
                     {
                         char1 = 'a';
                         char4++;
@@ -110,7 +110,7 @@ namespace REG_MARK_LIB
                 int fragment1 = int.Parse(new string(mark_array, 1, 3)) + 1;
                 int fragment2 = int.Parse(new string(mark_array, 6, 3));
 
-                string fragment1_str = fragment1.ToString().PadLeft(3, '0');
+                string fragment1_str = (fragment1 % 1000).ToString().PadLeft(3, '0');
                 string fragment2_str = fragment2.ToString().PadLeft(3, '0');
 
                 if (fragment1 > 999)
@@ -120,6 +120,11 @@ namespace REG_MARK_LIB
                     char char4 = mark_array[5];
 
                     char1++;
+                    if (char1 > 'z')
+                    {
+                        char1 = 'a';
+                        char4++;
+                    }
                     if (char4 > 'z')
                     {
                         return "out of stock";

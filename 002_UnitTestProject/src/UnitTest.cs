@@ -29,6 +29,15 @@ namespace UnitTestProject
         {
             Assert.AreEqual(CheckMark("en63a3092"), false);
         }
+
+        [TestMethod]
+        public void CheckMark_SignInLetterPlace_IsFalse()
+        {
+            // The signs between 'Z' and 'a' are no letters.
+            Assert.IsFalse(CheckMark("a123_b045"));
+            Assert.IsFalse(CheckMark("a123[]045"));
+            Assert.IsTrue(CheckMark("A123BC045"));
+        }
         [TestMethod]
         public void GetNextMarkAfter_NextMark_TypeIsString()
         {
@@ -67,6 +76,24 @@ namespace UnitTestProject
         public void GetNextMarkAfter_NextMark_AreNotEqual()
         {
             Assert.AreNotEqual(GetNextMarkAfter("e963ka207"), "e963ka207");
+        }
+
+        [TestMethod]
+        public void GetNextMarkAfter_Past999_AreEquals()
+        {
+            // The digits restart at 000 and the leading letter moves on, wrapping from z to a
+            // with a carry into the letter at index 5.
+            Assert.AreEqual(GetNextMarkAfter("y999bc045"), "z000bc045");
+            Assert.AreEqual(GetNextMarkAfter("z999bc045"), "a000bd045");
+            Assert.AreEqual(GetNextMarkAfter("z999bz045"), "s");
+        }
+
+        [TestMethod]
+        public void HardMethod_GetNextMarkAfterInRange_Past999_AreEqual()
+        {
+            Assert.AreEqual(GetNextMarkAfterInRange("a999bc045", "a000bc045", "c000bc045"), "b000bc045");
+            Assert.AreEqual(GetNextMarkAfterInRange("z999bc045", "a000bc045", "zzzzzzzzz"), "a000bd045");
+            Assert.AreEqual(GetNextMarkAfterInRange("z999bz045", "a000bc045", "zzzzzzzzz"), "out of stock");
         }
 
         [TestMethod]
