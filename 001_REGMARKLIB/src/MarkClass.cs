@@ -58,7 +58,7 @@ namespace REG_MARK_LIB
                 string fragment2_str = fragment2.ToString().PadLeft(3, '0');
 
                 // When the digits pass 999, they restart at 000 and the leading letter moves on,
-                // wrapping from z to a with a carry into the letter at index 5.
+                // wrapping from z to a (Z to A) with a carry into the letter at index 5.
                 if (fragment1 > 999)
                 {
                     char char1 = mark_array[0];
@@ -67,11 +67,11 @@ namespace REG_MARK_LIB
 
                     char1++;
 
-                    if (char1 > 'z')
+                    if (char1 > 'z' || char1 == 'Z' + 1)
                     {
-                        char1 = 'a';
+                        char1 = (char)(char1 - 26);
                         char4++;
-                        if (char4 > 'z')
+                        if (char4 > 'z' || char4 == 'Z' + 1)
                         {
                             throw new Exception();
                         }
@@ -120,12 +120,12 @@ namespace REG_MARK_LIB
                     char char4 = mark_array[5];
 
                     char1++;
-                    if (char1 > 'z')
+                    if (char1 > 'z' || char1 == 'Z' + 1)
                     {
-                        char1 = 'a';
+                        char1 = (char)(char1 - 26);
                         char4++;
                     }
-                    if (char4 > 'z')
+                    if (char4 > 'z' || char4 == 'Z' + 1)
                     {
                         return "out of stock";
                     }

@@ -82,10 +82,11 @@ namespace UnitTestProject
         public void GetNextMarkAfter_Past999_AreEquals()
         {
             // The digits restart at 000 and the leading letter moves on, wrapping from z to a
-            // with a carry into the letter at index 5.
+            // (Z to A) with a carry into the letter at index 5.
             Assert.AreEqual(GetNextMarkAfter("y999bc045"), "z000bc045");
             Assert.AreEqual(GetNextMarkAfter("z999bc045"), "a000bd045");
             Assert.AreEqual(GetNextMarkAfter("z999bz045"), "s");
+            Assert.AreEqual(GetNextMarkAfter("Z999BC045"), "A000BD045");
         }
 
         [TestMethod]
@@ -94,6 +95,7 @@ namespace UnitTestProject
             Assert.AreEqual(GetNextMarkAfterInRange("a999bc045", "a000bc045", "c000bc045"), "b000bc045");
             Assert.AreEqual(GetNextMarkAfterInRange("z999bc045", "a000bc045", "zzzzzzzzz"), "a000bd045");
             Assert.AreEqual(GetNextMarkAfterInRange("z999bz045", "a000bc045", "zzzzzzzzz"), "out of stock");
+            Assert.AreEqual(GetNextMarkAfterInRange("Z999BZ045", "A000BC045", "zzzzzzzzz"), "out of stock");
         }
 
         [TestMethod]
