@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace REG_MARK_LIB
 {
@@ -14,7 +15,7 @@ namespace REG_MARK_LIB
             try
             {   
                 string pattern = @"^[a-zA-Z]\d{3}[a-zA-Z]{2}\d{3}$";
-                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
+                Regex regex = new Regex(pattern);
 
                 if (regex.IsMatch(mark))
                 {
@@ -187,13 +188,12 @@ namespace REG_MARK_LIB
                 char char3 = _mark2[4];
                 int fragment2 = int.Parse(new string(_mark2, 6, 3));
 
-
-                 // Letter differences count as character-code distances, so 'a' to 'c' adds 2.
-                 currentCount += char1 - _char1;
-                 currentCount += fragment1 - _fragment1;
-                 currentCount += fragment2 - _fragment2;
-                 currentCount += char4 - _char4;
-                 currentCount += char3 - _char3;
+                // Letter differences count as character-code distances, so 'a' to 'c' adds 2.
+                currentCount += char1 - _char1;
+                currentCount += fragment1 - _fragment1;
+                currentCount += fragment2 - _fragment2;
+                currentCount += char4 - _char4;
+                currentCount += char3 - _char3;
 
                 return currentCount; 
             }

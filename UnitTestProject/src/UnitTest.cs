@@ -38,6 +38,7 @@ namespace UnitTestProject
             Assert.IsFalse(CheckMark("a123[]045"));
             Assert.IsTrue(CheckMark("A123BC045"));
         }
+
         [TestMethod]
         public void GetNextMarkAfter_NextMark_TypeIsString()
         {
